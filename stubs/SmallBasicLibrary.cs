@@ -70,7 +70,7 @@ public static class Math
 }
 
 /// <summary>
-/// The graphics window: a form that shows a white drawing area, made by BeginProgram
+/// The graphics window: a form showing a white drawing area
 /// </summary>
 public static class GraphicsWindow
 {
@@ -92,7 +92,7 @@ public static class GraphicsWindow
     }
 
     /// <summary>
-    /// The drawing area's width; a new size clears it to white
+    /// A new width clears the drawing area to white
     /// </summary>
     public static Primitive Width
     {
@@ -106,13 +106,15 @@ public static class GraphicsWindow
 
     public static void FillRectangle(Primitive x, Primitive y, Primitive width, Primitive height)
     {
-        Draw(graphics => graphics.FillRectangle(Brush(), (float)x.Number, (float)y.Number, (float)width.Number, (float)height.Number));
+        Draw((graphics, brush) => graphics.FillRectangle(brush, (float)x.Number, (float)y.Number, (float)width.Number, (float)height.Number));
     }
 
     public static void DrawText(Primitive x, Primitive y, Primitive text)
     {
-        Font font = new Font(FontName.ToString(), (float)FontSize.Number, GraphicsUnit.Pixel);
-        Draw(graphics => graphics.DrawString(text.ToString(), font, Brush(), (float)x.Number, (float)y.Number));
+        using (Font font = new Font(FontName.ToString(), (float)FontSize.Number, GraphicsUnit.Pixel))
+        {
+            Draw((graphics, brush) => graphics.DrawString(text.ToString(), font, brush, (float)x.Number, (float)y.Number));
+        }
     }
 
     internal static void Open()
@@ -121,20 +123,19 @@ public static class GraphicsWindow
         Resize(640, 480);
     }
 
-    private static Brush Brush() => new SolidBrush(ColorTranslator.FromHtml(BrushColor.ToString()));
-
-    private static void Draw(System.Action<Graphics> draw)
+    private static void Draw(System.Action<Graphics, Brush> draw)
     {
         using (Graphics graphics = Graphics.FromImage(canvas))
+        using (Brush brush = new SolidBrush(ColorTranslator.FromHtml(BrushColor.ToString())))
         {
-            draw(graphics);
+            draw(graphics, brush);
         }
     }
 
     private static void Resize(Primitive width, Primitive height)
     {
         canvas = new Bitmap((int)width.Number, (int)height.Number);
-        Draw(graphics => graphics.Clear(Color.White));
+        Draw((graphics, brush) => graphics.Clear(Color.White));
         Window.BackgroundImage = canvas;
         Window.ClientSize = canvas.Size;
     }
